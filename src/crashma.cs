@@ -78,7 +78,7 @@ public class crashmaOptions : OptionInterface
 	public override void Update()
 	{
 		// Index 1 is the "okay" button, matching the order of the array built in Initialize.
-		if (((UIfocusable)(OpSimpleButton)UIArrPlayerOptions[1]).held)
+		if (((OpSimpleButton)UIArrPlayerOptions[1]).held)
 		{
 			// Calling Update again reads the same held state, so while the button stays held this
 			// recursion never returns and the stack overflows, ending the process.
